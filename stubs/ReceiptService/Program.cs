@@ -16,9 +16,9 @@ var documentCounter = 0;
 // The service writes times in UTC+3 as "dd.MM.yyyy HH:mm:ss".
 string Format(DateTime utc) => utc.AddHours(3).ToString("dd.MM.yyyy HH:mm:ss", CultureInfo.InvariantCulture);
 
-IResult Error(int statusCode, int code, string text, string type) => Results.Json(new
+IResult Error(int statusCode, int code, string text) => Results.Json(new
 {
-    error = new { code, error_id = Guid.NewGuid().ToString(), text, type },
+    error = new { code, error_id = Guid.NewGuid().ToString(), text, type = "system" },
     status = "fail",
     timestamp = Format(DateTime.UtcNow)
 }, statusCode: statusCode);
@@ -29,18 +29,19 @@ app.MapGet("/possystem/{v}/getToken", (HttpRequest request) =>
 {
     if (request.Query["login"] != settings["Login"] || request.Query["pass"] != settings["Password"])
     {
-        return Error(401, 12, "Wrong login or password", "system");
+        return Error(401, 12, "Wrong login or password");
     }
     var token = Convert.ToHexString(RandomNumberGenerator.GetBytes(16)).ToLowerInvariant();
-    tokens[token] = DateTime.UtcNow;
-    return Results.Json(new { token, error = (object?)null, timestamp = Format(tokens[token]) });
+    var issued = DateTime.UtcNow;
+    tokens[token] = issued;
+    return Results.Json(new { token, error = (object?)null, timestamp = Format(issued) });
 });
 
 app.MapPost("/possystem/{v}/{group}/{operation:regex(^(sell|sell_refund)$)}", async (string v, string group, string operation, HttpRequest request) =>
 {
     if (!Authorized(request))
     {
-        return Error(401, 11, "Missing or unknown token", "system");
+        return Error(401, 11, "Missing or unknown token");
     }
     var text = await new StreamReader(request.Body).ReadToEndAsync();
     JsonObject? body = null;
@@ -54,7 +55,7 @@ app.MapPost("/possystem/{v}/{group}/{operation:regex(^(sell|sell_refund)$)}", as
     var externalId = body?["external_id"]?.ToString();
     if (string.IsNullOrEmpty(externalId) || body?["receipt"] is not JsonObject)
     {
-        return Error(400, 32, "The body needs an external_id and a receipt", "system");
+        return Error(400, 32, "The body needs an external_id and a receipt");
     }
     var sale = new Sale(Guid.NewGuid().ToString(), v, group, operation, externalId, (decimal?)body["receipt"]?["total"], text, DateTime.UtcNow,
         Interlocked.Increment(ref receiptCounter), Interlocked.Increment(ref documentCounter));
@@ -66,11 +67,11 @@ app.MapGet("/possystem/{v}/{group}/report/{uuid}", (string uuid, HttpRequest req
 {
     if (!Authorized(request))
     {
-        return Error(401, 11, "Missing or unknown token", "system");
+        return Error(401, 11, "Missing or unknown token");
     }
     if (!sales.TryGetValue(uuid, out var sale))
     {
-        return Error(404, 34, $"No receipt with uuid {uuid}", "system");
+        return Error(404, 34, $"No receipt with uuid {uuid}");
     }
     return Results.Json(new
     {
