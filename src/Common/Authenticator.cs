@@ -27,10 +27,10 @@ namespace AtolRestClient.Common
         private readonly string AtolBaseUrl;
 
         /// <summary>
-        /// Static, so one token is shared by every client in the process, whatever login or format
-        /// version created it.
+        /// Kept per authenticator, so each client uses the token of its own login and format
+        /// version.
         /// </summary>
-        private static TokenResponse AuthToken;
+        private TokenResponse AuthToken;
 
         public Authenticator(ClientConfig atolConfig, string atolBaseUrl, ILogger logger = null)
         {
